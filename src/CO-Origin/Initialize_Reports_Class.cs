@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Configuration;
 using SolvoRio.Library.DBComponents;
 using SolvoRio.Library.Utility;
-using SolvoRio.Library.Resources;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Controls;
