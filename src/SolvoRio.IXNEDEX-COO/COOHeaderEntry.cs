@@ -157,7 +157,7 @@ namespace SolvoRio.IXNEDEX_COO
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-
+            this.Close();
         }
 
         private void btnExit_Click(object sender, EventArgs e)

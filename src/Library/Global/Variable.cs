@@ -1,0 +1,8 @@
+namespace SolvoRio.Global
+{
+    public class Variable
+    {
+        // Set by the start
+        public static string UserID = "";
+    }
+}
