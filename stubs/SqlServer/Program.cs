@@ -1,6 +1,7 @@
 // SQL Server stand-in for the COO module: SQL Server can't be had here, so this small server speaks TDS on
 // 127.0.0.1 to the program's own System.Data.SqlClient and keeps each database as a SQLite file.
 //   dotnet run --project stubs/SqlServer -- --port 1433 --data <folder> --load <DBNAME>=<file.sql> [--load ...]
+//   [--parent <pid>]  (ends with that process: the tests' own server)
 // Each database is <folder>/<DBNAME>.db; the scripts given with --load (T-SQL, statements ended by ';' or
 // separated by GO lines) run for a database only when this start creates its file, so a restart keeps the data.
 using System.Net;
@@ -18,6 +19,10 @@ for (int k = 0; k + 1 < args.Length; k += 2)
     {
         case "--port": port = int.Parse(args[k + 1]); break;
         case "--data": dataDir = args[k + 1]; break;
+        case "--parent":
+            var parent = System.Diagnostics.Process.GetProcessById(int.Parse(args[k + 1]));
+            new Thread(() => { parent.WaitForExit(); Environment.Exit(0); }) { IsBackground = true }.Start();
+            break;
         case "--load":
             int eq = args[k + 1].IndexOf('=');
             if (eq <= 0) { Console.Error.WriteLine("--load wants <DBNAME>=<file.sql>"); return 2; }

@@ -30,9 +30,9 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 Run("dotnet", "build \"" + project + "\" -nologo -v q -o \"" + Path.Combine(data, "bin") + "\"").WaitForExit();
                 string db = Path.Combine(root, "src", "Database");
                 server = Run("dotnet", "\"" + Path.Combine(data, "bin", "SqlServerStandIn.dll") + "\" --port 14330 --data \"" + data + "\"" +
+                    " --parent " + Process.GetCurrentProcess().Id +
                     " --load COOSYSTEM=\"" + Path.Combine(db, "COOSYSTEM.sql") + "\" --load COOSYSTEM=\"" + Path.Combine(db, "Example_COOSYSTEM.sql") + "\"" +
                     " --load COOTABLE=\"" + Path.Combine(db, "COOTABLE.sql") + "\" --load COOTABLE=\"" + Path.Combine(db, "Example_COOTABLE.sql") + "\"");
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (Exception) { } };
                 string line;
                 while ((line = server.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
                 if (line == null) throw new InvalidOperationException("the SQL Server stand-in did not start");
@@ -113,11 +113,15 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Run<object>(() => { work(); return null; });
         }
 
+        // The texts of the message boxes the last Answer met
+        public static List<string> Messages = new List<string>();
+
         // Does the work on the UI thread; each form that opens meanwhile (a message box, a dialog) is handed
         // to onForm, which closes it. Gives the captions of the forms that opened, in order.
         public static List<string> Answer(Action work, Action<Form> onForm)
         {
             List<string> seen = new List<string>();
+            Messages = new List<string>();
             OnUi<object>(() =>
             {
                 HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -129,7 +133,10 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                         if (before.Contains(form) || !form.Visible) continue;
                         before.Add(form);
                         seen.Add(form.Text);
-                        onForm(form);
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (text != null) Messages.Add((string)text.GetValue(form));
+                        Form shown = form;
+                        shown.BeginInvoke((MethodInvoker)(() => onForm(shown)));  // not inside the tick: it may open more
                     }
                 };
                 timer.Start();
@@ -169,6 +176,12 @@ namespace SolvoRio.IXNEDEX_COO.Tests
         public static void Click(object form, string button)
         {
             Get<Button>(form, button).PerformClick();
+        }
+
+        // The user leaves a box (its Leave event)
+        public static void Leave(Control control)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
     }
 }
