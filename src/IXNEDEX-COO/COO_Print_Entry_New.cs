@@ -155,7 +155,7 @@ namespace SolvoRio.IXNEDEX_COO
 		private void LoadRecord()
 		{
 			COOItem_Info = COOItem_BaseClass.Init_FieldName();
-			string strFilter = "SELECT * FROM COO_ITEMS_NEW WHERE BRANCH = '" + QuoteSql(Branch) + "' AND JOB_NO = '" + QuoteSql(Job_No) + "'";
+			string strFilter = "SELECT * FROM COO_ITEMS_NEW WHERE BRANCH = '" + QuoteSql(Branch) + "' AND JOB_NO = '" + QuoteSql(Job_No) + "' AND Doc_Type = 'FORM_OBL'";
 			if (DBConnect.GetTableRecords("COO_ITEMS_NEW", strFilter, ref DBDataset))
 			{
 				if (DBDataset.Tables["COO_ITEMS_NEW"].Rows.Count > 0)

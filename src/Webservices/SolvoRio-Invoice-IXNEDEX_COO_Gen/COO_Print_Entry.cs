@@ -1118,7 +1118,7 @@ namespace SolvoRio.IXNEDEX_COO
         private void LoadRecord()
         {
             COOItem_Info = COOItem_BaseClass.Init_FieldName();
-            string sSQL = "SELECT * FROM COO_ITEMS_NEW WHERE BRANCH = '" + SqlValue(Branch) + "' AND JOB_NO = '" + SqlValue(Job_No) + "'";
+            string sSQL = "SELECT * FROM COO_ITEMS_NEW WHERE BRANCH = '" + SqlValue(Branch) + "' AND JOB_NO = '" + SqlValue(Job_No) + "' AND Doc_Type <> 'FORM_OBL'";
             if (DBConnect.GetTableRecords("COO_ITEMS_NEW", sSQL, ref DBDataset))
             {
                 if (DBDataset.Tables["COO_ITEMS_NEW"].Rows.Count > 0)
@@ -1468,6 +1468,7 @@ namespace SolvoRio.IXNEDEX_COO
                 }
                 else
                 {
+                    COOItem_Info.Doc_Type = txtDoc_Type.EditValue.ToString();
                     EntryMode = "NEW";
                     SetControlEnable();
                 }
