@@ -36,7 +36,7 @@ namespace DevExpress.XtraEditors
         LabelAutoSizeMode autoSizeMode;
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get => autoSizeMode;
             set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }

@@ -270,7 +270,7 @@ namespace DevExpress.XtraEditors
         /// <summary>A month of days to click; the arrows at the top turn the month. (Mono's MonthCalendar draws no days.)</summary>
         class Calendar : Control
         {
-            const int Cell = 26, Header = 22, Top = 44;
+            const int Cell = 26, Header = 22, DaysTop = 44;
             readonly DateTime selected;
             readonly Action<DateTime> pick;
             DateTime month;
@@ -281,7 +281,7 @@ namespace DevExpress.XtraEditors
                 this.pick = pick;
                 DateTime shown = selected == DateTime.MinValue ? DateTime.Today : selected;
                 month = new DateTime(shown.Year, shown.Month, 1);
-                Size = new Size(7 * Cell + 2, Top + 6 * Cell + 2);
+                Size = new Size(7 * Cell + 2, DaysTop + 6 * Cell + 2);
                 BackColor = SystemColors.Window;
                 DoubleBuffered = true;
             }
@@ -296,11 +296,11 @@ namespace DevExpress.XtraEditors
                 g.DrawString(">", Font, Brushes.Black, new Rectangle(Width - Cell, 0, Cell, Header), center);
                 g.DrawString(month.ToString("MMMM yyyy"), Font, Brushes.Black, new Rectangle(Cell, 0, Width - 2 * Cell, Header), center);
                 for (int d = 0; d < 7; d++)
-                    g.DrawString(CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames[d], Font, Brushes.Gray, new Rectangle(1 + d * Cell, Header, Cell, Top - Header), center);
+                    g.DrawString(CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames[d], Font, Brushes.Gray, new Rectangle(1 + d * Cell, Header, Cell, DaysTop - Header), center);
                 for (int i = 0; i < 42; i++)
                 {
                     DateTime day = FirstCell.AddDays(i);
-                    var cell = new Rectangle(1 + i % 7 * Cell, Top + i / 7 * Cell, Cell, Cell);
+                    var cell = new Rectangle(1 + i % 7 * Cell, DaysTop + i / 7 * Cell, Cell, Cell);
                     if (day == selected) g.FillRectangle(SystemBrushes.Highlight, cell);
                     if (day == DateTime.Today) g.DrawRectangle(Pens.Red, cell.X, cell.Y, Cell - 1, Cell - 1);
                     Brush ink = day == selected ? SystemBrushes.HighlightText : day.Month == month.Month ? Brushes.Black : Brushes.Gray;
@@ -316,8 +316,8 @@ namespace DevExpress.XtraEditors
                     month = month.AddMonths(e.X < Cell ? -1 : e.X >= Width - Cell ? 1 : 0);
                     Invalidate();
                 }
-                else if (e.Y >= Top)
-                    pick(FirstCell.AddDays((e.Y - Top) / Cell * 7 + Math.Min(6, e.X / Cell)));
+                else if (e.Y >= DaysTop)
+                    pick(FirstCell.AddDays((e.Y - DaysTop) / Cell * 7 + Math.Min(6, e.X / Cell)));
             }
         }
     }
