@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using SolvoRio.Global;
 using SolvoRio.Library.DBComponents;
 using SolvoRio.Library_Resources;
@@ -169,7 +170,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Assert.Equal("PENTYO240501", Text(form, "txtAWB_NO"));
             Assert.StartsWith("1", Text(form, "txtTransportMode"));
             Assert.False(Ui.OnUi(() => Ui.Get<Control>(form, "txtBookingNo").Enabled));
-            Assert.Equal(2, Ui.OnUi(() => ((DataTable)Ui.Get<Control>(form, "gridControl1").GetType().GetProperty("DataSource").GetValue(Ui.Get<Control>(form, "gridControl1"))).Rows.Count));
+            Assert.Equal(2, Ui.OnUi(() => Grid(form).Rows.Count));
 
             Ui.Run(() => Ui.Get<TextEdit>(form, "txtLinerBookNo").Text = "LB0002");
             Assert.Equal(new[] { "Save Record" }, Ui.Answer(() => Ui.Click(form, "btnSaveAll")));
@@ -234,8 +235,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
 
         static DataTable Grid(Form form)
         {
-            Control grid = Ui.Get<Control>(form, "gridControl1");
-            return (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+            return (DataTable)Ui.Get<GridControl>(form, "gridControl1").DataSource;
         }
 
         static void Tick(Form form, params int[] lines)
