@@ -61,7 +61,11 @@ namespace DevExpress.XtraEditors
         bool syncing;
 
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
-        protected TextEdit(RepositoryItemTextEdit properties) { this.properties = properties; }
+        protected TextEdit(RepositoryItemTextEdit properties)
+        {
+            this.properties = properties;
+            properties.Initialized = () => EditValue = EditValue; // the designer's settings are in place: show the value in them
+        }
 
         public RepositoryItemTextEdit Properties => properties;
         public bool EnterMoveNextControl { get; set; }
@@ -73,7 +77,9 @@ namespace DevExpress.XtraEditors
             set => SetValueAndText(value, FormatValue(value));
         }
 
-        protected virtual string FormatValue(object value) => Convert.ToString(value) ?? "";
+        protected virtual string FormatValue(object value) =>
+            value is IFormattable number && properties.DisplayFormat.FormatType == FormatType.Numeric
+                ? number.ToString(properties.DisplayFormat.FormatString, null) : Convert.ToString(value) ?? "";
 
         /// <summary>Shows text and stores value without treating it as typing; raises EditValueChanged when the value changes.</summary>
         protected void SetValueAndText(object value, string text)

@@ -86,8 +86,9 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        internal Action Initialized;
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() => Initialized?.Invoke();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -256,7 +256,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             string[] seen = Ui.Answer(() => Ui.Click(form, "btnItemNew"), dialog =>
             {
                 if (!(dialog is COOItemsEntry)) { Ui.Press(dialog, "OK"); return; }
-                Assert.Equal("1", Ui.Get<TextEdit>(dialog, "TxtLineNo").Text);
+                Assert.Equal("0001", Ui.Get<TextEdit>(dialog, "TxtLineNo").Text);
                 Ui.Get<TextEdit>(dialog, "txtPackageNo").Text = "1-10";
                 Ui.Get<LookUpEdit>(dialog, "TxtPackType").EditValue = "PL - PALLETS";
                 Ui.Get<TextEdit>(dialog, "txtDescription").Text = "STEEL SHAFTS";
