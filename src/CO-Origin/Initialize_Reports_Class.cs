@@ -163,7 +163,7 @@ namespace SolvoRio.IXNEDEX_COO
                     NewRow["DISC_PORT"] = (COO_TableName.SelftItem) ? DrRow["Disch_Port"] : DrRow["DISC_PORT"];
                     NewRow["LOAD_PORT"] = (COO_TableName.SelftItem) ? DrRow["Load_Port"] : DrRow["LOAD_PORT"];
                     NewRow["FINAL_DEST"] = (COO_TableName.SelftItem) ? DrRow["Final_Dest"] : DrRow["FINAL_PORT"];
-                    NewRow["INVOICE_NO_DATE"] = (COO_TableName.SelftItem) ? DrRow["GROSS_WEIGHT"] : "";
+                    NewRow["INVOICE_NO_DATE"] = (COO_TableName.SelftItem) ? DrRow["INVOICE_NO_DATE"] : "";
                     NewRow["SHIPPING_MARK"] = (COO_TableName.SelftItem) ? DrRow["MARKING"] : DrRow["MARKING"];
                     NewRow["L_NAME"] = (COO_TableName.SelftItem) ? DrRow["Im_Name"] : DrRow["L_NAME"];
                     NewRow["L_ADDRESS1"] = (COO_TableName.SelftItem) ? DrRow["Im_Address1"] : DrRow["L_ADDR1"];

@@ -132,6 +132,21 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             finally { Ui.Run(() => screen.Close()); }
         }
 
+        // J10, J13: a sea job whose SEAFILE has no ETD date loads in both print screens, the departure date left empty
+        [Fact]
+        public void PrintScreensLoadASeaJobWithoutEtdDate()
+        {
+            CopyJob("P10");
+            Exec("UPDATE SEAFILE SET ETD_DATE = NULL WHERE JOB_NO = 'P10'");
+            foreach (Func<Form> open in new Func<Form>[] { () => new COO_Print_Entry(db, tables, "P10", "PG", "TESTER"),
+                () => new COO_Print_Entry_New(db, tables, "P10", "PG", "TESTER") })
+            {
+                Form screen = Show(open);
+                try { Assert.Equal(new object[] { "PENTYO240501", SolvoRio.Library_Resources.GlobalParameter.DefaultDate }, Values(screen, "txtBLNumber", "txtDepartureDate")); }
+                finally { Ui.Run(() => screen.Close()); }
+            }
+        }
+
         // J11: Preview opens the viewer on the chosen form's report, holding the saved values
         [Fact]
         public void PreviewShowsTheSavedValuesInTheChosenReport()
@@ -233,8 +248,8 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             DataSet output = null;
             Assert.True(Ui.Run(() => new Initialize_Reports_Class().InitReports(input, ref output)));
             DataRow row = Assert.Single(output.Tables["COO_HEADER"].Rows.Cast<DataRow>());
-            Assert.Equal(new[] { "BL-P14A", "IMPORTER A", "1-2", "INV-14A 01/06/2024", "MY", "MALAYSIA", "P14" },
-                Columns(row, "AWB_NO", "L_NAME", "Item_No", "INVOICE_NO", "ORIGIN", "ORIGIN_DESC", "JOB_NO"));
+            Assert.Equal(new[] { "BL-P14A", "IMPORTER A", "1-2", "INV-14A 01/06/2024", "INV-14A 01/06/2024", "MY", "MALAYSIA", "P14" },
+                Columns(row, "AWB_NO", "L_NAME", "Item_No", "INVOICE_NO", "INVOICE_NO_DATE", "ORIGIN", "ORIGIN_DESC", "JOB_NO"));
         }
     }
 }
