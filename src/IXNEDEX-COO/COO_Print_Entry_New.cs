@@ -258,7 +258,7 @@ namespace SolvoRio.IXNEDEX_COO
 						{
 							DataRow dr = DBDataset.Tables["SEAFILE"].Rows[0];
 							COOItem_Info.BL_No = dr["OCEAN_BL"].ToString().Trim();
-							COOItem_Info.Depart_Date = Convert.ToDateTime(dr["ETD_DATE"]);
+							COOItem_Info.Depart_Date = Convert.ToDateTime(dr["ETD_DATE"] != DBNull.Value ? dr["ETD_DATE"] : SolvoRio.Library_Resources.GlobalParameter.DefaultDate);
 							COOItem_Info.Vessel_Name = dr["VESSEL"].ToString().Trim();
 							COOItem_Info.Load_Port = dr["LOAD_PORT"].ToString().Trim();
 							COOItem_Info.Disch_Port = dr["DISC_PORT"].ToString().Trim();

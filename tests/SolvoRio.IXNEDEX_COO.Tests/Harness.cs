@@ -78,6 +78,8 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 control = new Control();
                 IntPtr handle = control.Handle;
                 ready.Set();
+                // an exception in a form's event reaches the test through OnUi, not Mono's handler, which ends the loop
+                Application.ThreadException += (s, e) => { throw e.Exception; };
                 Application.Run();
             });
             thread.IsBackground = true;
