@@ -504,6 +504,7 @@ namespace SolvoRio.IXNEDEX_COO
 					MSAccesscmd = new OleDbCommand();
 					MSAccesscmd.CommandText = SQLCmd_String.Update_SQLString;
 					SetDBParameter(ref MSAccesscmd);
+					MSAccesscmd.Parameters.RemoveAt("@CREATED_DATE");	// Access binds by position: the UPDATE has no CREATED_DATE
 					AccessAdapter.UpdateCommand = MSAccesscmd; 
  
 					//
@@ -609,7 +610,6 @@ namespace SolvoRio.IXNEDEX_COO
 			cmd.Parameters.Add(new OleDbParameter("@GROSS_WEIGHT", OleDbType.LongVarWChar, 5000, "GROSS_WEIGHT"));
 			cmd.Parameters.Add(new OleDbParameter("@INVOICE_NO_DATE", OleDbType.LongVarWChar, 5000, "INVOICE_NO_DATE"));
 			cmd.Parameters.Add(new OleDbParameter("@Issued_Country", OleDbType.Char, 5, "Issued_Country"));
-			cmd.Parameters.Add(new OleDbParameter("@Issued_Date", OleDbType.Date, 20, "Auth_Date"));
 			cmd.Parameters.Add(new OleDbParameter("@Import_Country", OleDbType.Char, 5, "Import_Country"));
 			cmd.Parameters.Add(new OleDbParameter("@Auth_Name", OleDbType.Char, 35, "Auth_Name"));
 			cmd.Parameters.Add(new OleDbParameter("@Auth_Place", OleDbType.Char, 35, "Auth_Place"));
@@ -621,6 +621,7 @@ namespace SolvoRio.IXNEDEX_COO
 			cmd.Parameters.Add(new OleDbParameter("@Vessel_Name2", OleDbType.Char, 35, "Vessel_Name2"));
 			cmd.Parameters.Add(new OleDbParameter("@No_of_CT", OleDbType.Char, 35, "No_of_CT"));
 			cmd.Parameters.Add(new OleDbParameter("@Freight_Charges", OleDbType.Char, 35, "Freight_Charges"));
+			cmd.Parameters.Add(new OleDbParameter("@Issued_Date", OleDbType.Date, 20, "Issued_Date"));
 			cmd.Parameters.Add(new OleDbParameter("@Delivery_Name", OleDbType.Char, 35, "Delivery_Name"));
 			cmd.Parameters.Add(new OleDbParameter("@Delivery_Address1", OleDbType.Char, 35, "Delivery_Address1"));
 			cmd.Parameters.Add(new OleDbParameter("@Delivery_Address2", OleDbType.Char, 35, "Delivery_Address2"));
