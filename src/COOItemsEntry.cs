@@ -441,7 +441,8 @@ namespace SolvoRio.IXNEDEX_COO
         #region Button Event
         private void btnSave_Click(object sender, EventArgs e)
         {
-            UpdateCOOHeaderInfoFromInput();
+            if (!UpdateCOOHeaderInfoFromInput())
+                return;
             if (!CheckDataExits())
             {
                 MessageBox.Show("Line No : " + COOItems_Info.Line_No.ToString() + " already exist!", "Checking Booking No", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -460,7 +461,7 @@ namespace SolvoRio.IXNEDEX_COO
         }
         #endregion
 
-        private void UpdateCOOHeaderInfoFromInput()
+        private bool UpdateCOOHeaderInfoFromInput()
         {
             try
             {
@@ -477,10 +478,12 @@ namespace SolvoRio.IXNEDEX_COO
                 COOItems_Info.Measurement = Convert.ToDecimal(txtMeasurement.Text);
                 COOItems_Info.Measurement_Unit = txtMeasurementUnit.Text.Trim();
                 COOItems_Info.User_ID = SolvoRio.Global.Variable.UserID;
+                return true;
             }
             catch (Exception Err)
             {
                 MessageBox.Show(Err.Source + "\n" + Err.Message, "Update - COO Item Info", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
         }

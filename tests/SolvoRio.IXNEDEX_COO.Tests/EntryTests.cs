@@ -290,7 +290,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Close(form);
         }
 
-        // J6–J8 rules: a line no that exists is refused, Edit wants exactly one ticked row, Delete at least one
+        // J6–J8 rules: a line no that exists and a blank one are refused, Edit wants exactly one ticked row, Delete at least one
         [Fact]
         public void ItemRulesRefuseWrongSelections()
         {
@@ -307,6 +307,15 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             });
             Assert.Equal("Line No : 2 already exist!", Ui.Messages.Single());
             Assert.Equal("MACHINED ALUMINIUM HOUSINGS", Items("BK0001").Rows[1]["DESCRIPTION"]);
+
+            // a blank line no is reported and nothing is saved
+            Assert.Equal(new[] { "Item Entry (New)", "Update - COO Item Info" }, Ui.Answer(() => Ui.Click(form, "btnItemNew"), dialog =>
+            {
+                if (!(dialog is COOItemsEntry)) { Ui.Press(dialog, "OK"); return; }
+                Ui.Get<TextEdit>(dialog, "TxtLineNo").Text = "";
+                Ui.Click(dialog, "btnSave");
+                dialog.BeginInvoke((MethodInvoker)dialog.Close);
+            }));
 
             Ui.OnUi(() => { Tick(form, 1, 2); return 0; });
             Ui.Answer(() => Ui.Click(form, "btnItemEdit"));
