@@ -132,7 +132,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             finally { Ui.Run(() => screen.Close()); }
         }
 
-        // J10, J13: a sea job whose SEAFILE has no ETD date loads in both print screens, the departure date left empty
+        // J10, J13: a sea job whose SEAFILE has no ETD date loads in both print screens, the departure date at the default date
         [Fact]
         public void PrintScreensLoadASeaJobWithoutEtdDate()
         {
