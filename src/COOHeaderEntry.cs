@@ -278,8 +278,8 @@ namespace SolvoRio.IXNEDEX_COO
 
             if (LookupRecord.LoadRecord.Country(ref TableDBDataset, TableDBConnect))
             {
-                DataTable Port = TableDBDataset.Tables["COUNTRY"];
-                LookupRecord.AssignLookup.Country(this.txtFinalDest, Port);
+                DataTable Country = TableDBDataset.Tables["COUNTRY"];
+                LookupRecord.AssignLookup.Country(this.txtFinalDest, Country);
             }
 
             LookupRecord.LoadRecord.UOMUnit(ref TableDBDataset, TableDBConnect);

@@ -441,7 +441,7 @@ namespace SolvoRio.IXNEDEX_COO
         #region Button Event
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (!UpdateCOOHeaderInfoFromInput())
+            if (!UpdateCOOItemsInfoFromInput())
                 return;
             if (!CheckDataExits())
             {
@@ -461,7 +461,7 @@ namespace SolvoRio.IXNEDEX_COO
         }
         #endregion
 
-        private bool UpdateCOOHeaderInfoFromInput()
+        private bool UpdateCOOItemsInfoFromInput()
         {
             try
             {

@@ -87,7 +87,7 @@ namespace SolvoRio.IXNEDEX_COO
 		// **********************************************************************
 		public Entity_FieldName GetRecord_COOItems(Get_MainKey MainKey, DataSet DBDataset) 
 		{
-			String SQLSort = "";
+			String FilterStr = "";
 			DataRow dr = null;
 
 			DBTableName = "COO_ITEMS";
@@ -95,10 +95,10 @@ namespace SolvoRio.IXNEDEX_COO
 			return_Entity = Init_FieldName();
 
 			// Construct the Filter String for searching the dataset
-			SQLSort = " BOOKING_NO = '" + MainKey.Key1.Trim() + "' AND LINE_NO = " + MainKey.Key2;
+			FilterStr = " BOOKING_NO = '" + MainKey.Key1.Trim() + "' AND LINE_NO = " + MainKey.Key2;
 
 			// Get the item from the dataset
-			DataRow [] foundRows = DBDataset.Tables[DBTableName].Select(SQLSort);
+			DataRow [] foundRows = DBDataset.Tables[DBTableName].Select(FilterStr);
 
 			if (foundRows.Length > 0)
 			{

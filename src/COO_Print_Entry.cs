@@ -1423,21 +1423,21 @@ namespace SolvoRio.IXNEDEX_COO
 
         private void ShowReport()
         {
-            XtraReport XtraReport = Init_Report.LoadReportDocument(txtDoc_Type.EditValue.ToString(), false, 
+            XtraReport myReport = Init_Report.LoadReportDocument(txtDoc_Type.EditValue.ToString(), false, 
                 Convert.ToBoolean(txtPrintType.EditValue));
-            if (XtraReport == null)
+            if (myReport == null)
                 MessageBox.Show("No templete is loaded!", "COO Printing", 
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else
             {
-                XtraReport.DataSource = dsPrint;
+                myReport.DataSource = dsPrint;
                 if (!bPrint)
                 {
-                    System.Windows.Forms.Form frmTemp = new DevExpressReportViewer(XtraReport, "COO - " + txtDoc_Type.Text);
+                    System.Windows.Forms.Form frmTemp = new DevExpressReportViewer(myReport, "COO - " + txtDoc_Type.Text);
                     FormControl.OpenWinForm(this.ParentForm, "COO", ref frmTemp);
                 }
                 else
-                    XtraReport.PrintDialog();
+                    myReport.PrintDialog();
             }
         }
         #endregion

@@ -458,7 +458,6 @@ namespace SolvoRio.IXNEDEX_COO
 
 		private void ShowReport()
 		{
-			bool bTrue = true;
 			XtraReport myReport = Init_Report.LoadReportDocument("FORM_OBL", false, Convert.ToBoolean(txtPrintType.EditValue));
 			if (myReport == null)
 			{
@@ -473,7 +472,7 @@ namespace SolvoRio.IXNEDEX_COO
 					FormControl.OpenWinForm(this.ParentForm, "COO", ref prtReport);
 					return;
 				}
-				if (bPrint == bTrue)
+				if (bPrint)
 				{
 					myReport.PrintDialog();
 				}
