@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SolvoRio.IXNEDEX_COO.Tests
 {
-    // J15 and the DBMethods rules the screens rest on, against the SQL Server stand-in
+    // Writing pending changes, and the DBMethods rules the screens rest on, against the SQL Server stand-in
     public class DataTests
     {
         readonly DBMethods db = TestServer.Open("SystemDB");
@@ -17,7 +17,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             return Convert.ToInt32(TestServer.Query(db, sql).Rows[0][0]);
         }
 
-        // J15: each base class writes a DataSet's pending insert, update and delete
+        // Each base class writes a DataSet's pending insert, update and delete
         [Theory]
         [InlineData("COO_HEADER", "BOOKING_NO", "IM_NAME")]
         [InlineData("COO_ITEMS", "BOOKING_NO", "DESCRIPTION")]
@@ -28,10 +28,10 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 table == "COO_HEADER" ? new COOHeader_BaseClass().UpdateCOOHeaderRecord(ref ds, db)
                 : table == "COO_ITEMS" ? new COOItems_BaseClass().UpdateCOOItemsRecord(ref ds, db)
                 : new COOItems_New_BaseClass().UpdateCOOItemsRecord(ref ds, db);
-            string select = "SELECT * FROM " + table + " WHERE " + key + " LIKE 'J15%'";
+            string select = "SELECT * FROM " + table + " WHERE " + key + " LIKE 'PEND-%'";
             DataSet dsTable = new DataSet();
             Assert.True(db.GetTableRecords(table, select, ref dsTable));
-            foreach (string no in new[] { "J15A", "J15B" })
+            foreach (string no in new[] { "PEND-A", "PEND-B" })
             {
                 DataRow row = dsTable.Tables[table].NewRow();
                 row[key] = no;
@@ -41,10 +41,10 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 dsTable.Tables[table].Rows.Add(row);
             }
             Assert.True(Ui.Run(() => update(dsTable)));
-            Assert.Equal(2, Count("SELECT COUNT(*) FROM " + table + " WHERE " + key + " LIKE 'J15%' AND " + column + " LIKE 'first'"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM " + table + " WHERE " + key + " LIKE 'PEND-%' AND " + column + " LIKE 'first'"));
 
-            dsTable.Tables[table].Select(key + " = 'J15A'")[0][column] = "second";
-            dsTable.Tables[table].Select(key + " = 'J15B'")[0].Delete();
+            dsTable.Tables[table].Select(key + " = 'PEND-A'")[0][column] = "second";
+            dsTable.Tables[table].Select(key + " = 'PEND-B'")[0].Delete();
             Assert.True(Ui.Run(() => update(dsTable)));
             DataTable saved = TestServer.Query(db, select);
             Assert.Equal(1, saved.Rows.Count);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SolvoRio.IXNEDEX_COO.Tests
 {
-    // J2–J9: COO Entry and Item Entry, opened as the start opens them, against the SQL Server stand-in
+    // COO Entry and Item Entry, opened as the start opens them, against the SQL Server stand-in
     public class EntryTests
     {
         readonly DBMethods db = TestServer.Open("SystemDB");
@@ -66,7 +66,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Ui.Run(() => form.Close());
         }
 
-        // J2 and J9: a new COO with a picked importer and a typed notify party code is saved; the items tab opens
+        // A new COO with a picked importer and a typed notify party code is saved; the items tab opens
         [Fact]
         public void NewCooIsSaved()
         {
@@ -75,7 +75,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             {
                 Assert.Equal("COO Entry (New)", form.Text);
                 Assert.False(Ui.Get<Control>(form, "xtraTabControl1").Enabled);
-                Ui.Get<TextEdit>(form, "txtBookingNo").Text = "T-J2";
+                Ui.Get<TextEdit>(form, "txtBookingNo").Text = "T-NEW";
                 Ui.Get<LookUpEdit>(form, "txtLookImporter").EditValue = "T002 - NIPPON PARTS TRADING KK";
                 TextEdit notify = Ui.Get<TextEdit>(form, "txtNParty");
                 notify.Text = "T001";
@@ -94,7 +94,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
 
             Assert.Equal(new[] { "Save Record" }, Ui.Answer(() => Ui.Click(form, "btnSaveAll")));
 
-            DataRow row = Header("T-J2");
+            DataRow row = Header("T-NEW");
             Assert.Equal("N", row["STATUS"]);
             Assert.Equal("TESTER", row["USER_ID"]);
             Assert.Equal("T002", row["IMPORTER"]);
@@ -111,7 +111,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Close(form);
         }
 
-        // J2: the booking no is mandatory, and one that exists is refused; neither saves anything
+        // The booking no is mandatory, and one that exists is refused; neither saves anything
         [Fact]
         public void NewCooRefusesBlankAndExistingBookingNo()
         {
@@ -129,7 +129,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Close(form);
         }
 
-        // J9: a known trader code fills name and address on leaving, '?' unlocks them for typing, an unknown code clears them
+        // A known trader code fills name and address on leaving, '?' unlocks them for typing, an unknown code clears them
         [Fact]
         public void TraderCodeFillsUnlocksOrClearsDetails()
         {
@@ -158,7 +158,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Close(form);
         }
 
-        // J3: EDIT loads the saved header and its items, and Save updates the row
+        // EDIT loads the saved header and its items, and Save updates the row
         [Fact]
         public void EditCooLoadsAndUpdates()
         {
@@ -181,7 +181,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Close(form);
         }
 
-        // J4: VIEW shows the saved COO read-only
+        // VIEW shows the saved COO read-only
         [Fact]
         public void ViewCooIsReadOnly()
         {
@@ -198,7 +198,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             });
         }
 
-        // J5: a COO from a CargoCare job row is prefilled by its transport mode
+        // A COO from a CargoCare job row is prefilled by its transport mode
         [Theory]
         [InlineData("1", "HBL-1", "MSKPEN", "", "MYPEN")]
         [InlineData("4", "MAWB-4", "", "MH88", "KUL")]
@@ -244,12 +244,12 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 row["SELECT"] = lines.Contains(Convert.ToInt32(row["LINE_NO"]));
         }
 
-        // J6–J8: an item is added through Item Entry, a ticked one edited, ticked ones deleted
+        // An item is added through Item Entry, a ticked one edited, ticked ones deleted
         [Fact]
         public void ItemsAreAddedEditedAndDeleted()
         {
             COOHeaderEntry form = OpenNew();
-            Ui.Run(() => Ui.Get<TextEdit>(form, "txtBookingNo").Text = "T-J6");
+            Ui.Run(() => Ui.Get<TextEdit>(form, "txtBookingNo").Text = "T-ITEMS");
             Ui.Answer(() => Ui.Click(form, "btnSaveAll"));
             ItemsTab(form);
 
@@ -267,7 +267,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 Ui.Click(dialog, "btnSave");
             }).ToArray();
             Assert.Equal(new[] { "Item Entry (New)", "Save Record" }, seen);
-            DataRow item = Items("T-J6").Rows.Cast<DataRow>().Single();
+            DataRow item = Items("T-ITEMS").Rows.Cast<DataRow>().Single();
             Assert.Equal("PL 120.5000 KGS 2.2500 CBM TESTER", item["PACKAGE_TYPE"] + " " + item["GROSS_WEIGHT"] + " " + item["GROSS_UNIT"] + " " +
                 item["MEASUREMENT"] + " " + item["MEASUREMENT_UNIT"] + " " + item["USER_ID"]);
             Assert.Equal(1, Ui.OnUi(() => Grid(form).Rows.Count));
@@ -281,16 +281,16 @@ namespace SolvoRio.IXNEDEX_COO.Tests
                 Ui.Click(dialog, "btnSave");
             }).ToArray();
             Assert.Equal(new[] { "Item Entry (Edit)", "Save Record" }, seen);
-            Assert.Equal("STEEL SHAFTS, HARDENED", Items("T-J6").Rows[0]["DESCRIPTION"]);
+            Assert.Equal("STEEL SHAFTS, HARDENED", Items("T-ITEMS").Rows[0]["DESCRIPTION"]);
 
             Ui.OnUi(() => { Tick(form, 1); return 0; });
             Assert.Equal(new[] { "Delete", "Delete" }, Ui.Answer(() => Ui.Click(form, "btnItemDelete"), "Yes"));
             Assert.Equal("1 item(s) deleted!", Ui.Messages.Last());
-            Assert.Equal(0, Items("T-J6").Rows.Count);
+            Assert.Equal(0, Items("T-ITEMS").Rows.Count);
             Close(form);
         }
 
-        // J6–J8 rules: a line no that exists and a blank one are refused, Edit wants exactly one ticked row, Delete at least one
+        // Item rules: a line no that exists and a blank one are refused, Edit wants exactly one ticked row, Delete at least one
         [Fact]
         public void ItemRulesRefuseWrongSelections()
         {

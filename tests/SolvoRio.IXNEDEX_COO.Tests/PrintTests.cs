@@ -13,8 +13,8 @@ using Xunit;
 
 namespace SolvoRio.IXNEDEX_COO.Tests
 {
-    // J10–J14: COO and OBL Printing, their reports and Initialize_Reports_Class, on the SQL Server stand-in. J10 works
-    // on the example job J0001, the others on copies of it, so that no test sees another's COO_ITEMS_NEW rows.
+    // COO and OBL Printing, their reports and Initialize_Reports_Class, on the SQL Server stand-in. The prefill test
+    // works on the example job J0001, the others on copies of it, so that no test sees another's COO_ITEMS_NEW rows.
     public class PrintTests
     {
         readonly DBMethods db = TestServer.Open("SystemDB");
@@ -84,7 +84,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
         }
         #endregion
 
-        // J10: prefill from the CargoCare job, mandatory document type, save, reload, switching document type
+        // Prefill from the CargoCare job, mandatory document type, save, reload, switching document type
         [Fact]
         public void CooPrintingPrefillsSavesAndLoadsByDocumentType()
         {
@@ -132,7 +132,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             finally { Ui.Run(() => screen.Close()); }
         }
 
-        // J10, J13: a sea job whose SEAFILE has no ETD date loads in both print screens, the departure date at the default date
+        // A sea job whose SEAFILE has no ETD date loads in both print screens, the departure date at the default date
         [Fact]
         public void PrintScreensLoadASeaJobWithoutEtdDate()
         {
@@ -147,7 +147,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             }
         }
 
-        // J11: Preview opens the viewer on the chosen form's report, holding the saved values
+        // Preview opens the viewer on the chosen form's report, holding the saved values
         [Fact]
         public void PreviewShowsTheSavedValuesInTheChosenReport()
         {
@@ -162,7 +162,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             finally { Ui.Run(() => screen.Close()); }
         }
 
-        // J12: Print opens the print dialog on the chosen form's report (laser print type)
+        // Print opens the print dialog on the chosen form's report (laser print type)
         [Fact]
         public void PrintOpensThePrintDialogForTheReport()
         {
@@ -181,7 +181,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             finally { Ui.Run(() => screen.Close()); }
         }
 
-        // J13: OBL Printing: container / seal marks from JCONTAINE, Save writes FORM_OBL, Preview shows it
+        // OBL Printing: container / seal marks from JCONTAINE, Save writes FORM_OBL, Preview shows it
         [Fact]
         public void OblPrintingPrefillsMarksSavesAndPreviews()
         {
@@ -214,7 +214,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             finally { Ui.Run(() => screen.Close()); }
         }
 
-        // J14: the report each document type gets, by A4 and laser
+        // The report each document type gets, by A4 and laser
         [Theory]
         [InlineData("FORM_D", true, false, "COO_FORM_D_A4")]
         [InlineData("FORM_MICCI", true, true, "COO_FORM_MICCI_A4")]
@@ -230,7 +230,7 @@ namespace SolvoRio.IXNEDEX_COO.Tests
             Assert.Equal(report, new Initialize_Reports_Class().LoadReportDocument(docType, a4, laser)?.GetType().Name);
         }
 
-        // J14: InitReports makes one report row from the first saved item (COO_TableName.SelftItem), its columns mapped
+        // InitReports makes one report row from the first saved item (COO_TableName.SelftItem), its columns mapped
         [Fact]
         public void InitReportsMakesOneRowFromTheSavedItem()
         {
