@@ -470,8 +470,7 @@ namespace SolvoRio.IXNEDEX_COO
                 COOItems_Info.Booking_No = MainKey.Key1;
                 COOItems_Info.Line_No = Convert.ToInt32(TxtLineNo.Text);
                 COOItems_Info.Package_No = txtPackageNo.Text.Trim();
-                String[] tempArray=TxtPackType.Text.Split('-');
-                COOItems_Info.Package_Type = tempArray[0].Trim();
+                COOItems_Info.Package_Type = TxtPackType.Text.Split('-')[0].Trim();
                 COOItems_Info.Description = txtDescription.Text.Trim();
                 COOItems_Info.Gross_Weight = Convert.ToDecimal(txtGrossWeight.Text);
                 COOItems_Info.Gross_Unit = txtGrossUnit.Text.Trim();
