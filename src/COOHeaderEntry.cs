@@ -488,7 +488,7 @@ namespace SolvoRio.IXNEDEX_COO
         {
             if (txtImporter.Text.Trim() != "?")
             {
-                DataRow[] drTrader = TableDBDataset.Tables["TRADER"].Select("TRADER = '" + txtImporter.Text.Trim() + "'");
+                DataRow[] drTrader = TableDBDataset.Tables["TRADER"].Select("TRADER = '" + QuoteSQLValue(txtImporter.Text.Trim()) + "'");
                 if (drTrader.Length > 0)
                 {
                     DataRow drrow = drTrader[0];
@@ -513,7 +513,7 @@ namespace SolvoRio.IXNEDEX_COO
         {
             if (txtNParty.Text.Trim() != "?")
             {
-                DataRow[] drTrader = TableDBDataset.Tables["TRADER"].Select("TRADER = '" + txtNParty.Text.Trim() + "'");
+                DataRow[] drTrader = TableDBDataset.Tables["TRADER"].Select("TRADER = '" + QuoteSQLValue(txtNParty.Text.Trim()) + "'");
                 if (drTrader.Length > 0)
                 {
                     DataRow drrow = drTrader[0];
