@@ -372,7 +372,7 @@ namespace SolvoRio.IXNEDEX_COO
 			COOItem_Info.Load_Port = txtLoadPort.Text.Split('-').GetValue(0).ToString().Trim();
 			COOItem_Info.Disch_Port = txtDischPort.Text.Split('-').GetValue(0).ToString().Trim();
 			COOItem_Info.Final_Dest = txtFinalDest.Text.Split('-').GetValue(0).ToString().Trim();
-			COOItem_Info.Receipt_Place = txtReceiptPlace.Text.Split('-').GetValue(0).ToString().Trim();
+			COOItem_Info.Receipt_Place = txtReceiptPlace.Text.Trim();
 
 			COOItem_Info.Freight_Payable = txtFreightPayable.Text.Trim();
 			COOItem_Info.No_Original_BL = txtNoOriginalBL.Text.Trim();
