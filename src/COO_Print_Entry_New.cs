@@ -427,7 +427,9 @@ namespace SolvoRio.IXNEDEX_COO
 		private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			panelBar.Visible = false;
-			if (!e.Cancelled)
+			if (e.Error != null)
+				MessageBox.Show(e.Error.Source + "\n" + e.Error.Message, "OBL Printing", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			else if (!e.Cancelled)
 				ShowReport();
 		}
 
